@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Hozi : MonoBehaviour
+{
+    void Awake()
+    {
+        // Passing the component keeps its whole GameObject across scene loads. This only works for
+        // root objects.
+        DontDestroyOnLoad(this);
+    }
+}

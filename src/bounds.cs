@@ -1,0 +1,35 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class bounds : MonoBehaviour
+{
+
+	void Start(){
+		
+	}
+	void yobidasi(){
+
+	}
+	void Update(){
+		
+		
+	}
+	
+	/// <summary>
+	/// Each physics step inside schedules another rakka_bound, so gravity falls back to 2 about 0.5
+	/// s after the player leaves.
+	/// </summary>
+	void OnTriggerStay(Collider other){
+		if(other.tag=="Player"){
+			Playermove.gravity = 4;
+			Playermove.i_ds = 1.1f;
+			Invoke("rakka_bound",0.5f);
+		}
+	}
+
+
+	void rakka_bound(){
+		Playermove.gravity = 2;
+	}
+
+}

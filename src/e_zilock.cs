@@ -1,0 +1,29 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class e_zilock : MonoBehaviour {
+
+	public Text scoreText;
+
+	void Start () {
+	
+	}
+
+	/// <summary>
+	/// Turns the marker yellow when ti is 1 and black when it is 0; any other value leaves the
+	/// colour as it was.
+	/// </summary>
+	void Update () {
+		if(FollowCamera.ti == 0){
+			
+			scoreText.text = "o";
+			scoreText.color = Color.black;
+		}
+		if(FollowCamera.ti == 1){
+			
+			scoreText.text = "o";
+			scoreText.color = Color.yellow;
+		}
+	
+	}
+}

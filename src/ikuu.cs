@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class ikuu : MonoBehaviour
+{
+	public GameObject ob;
+
+	void Start()
+	{
+
+	}
+
+	void Update()
+	{
+
+	}
+
+	/// <summary>
+	/// Any collider, not only the player, teleports the object named "Player" to ob.
+	/// </summary>
+	void OnTriggerStay(Collider other)
+	{
+		
+				
+				GameObject ob2 = GameObject.Find("Player");
+				ob2.GetComponent<Transform>().position = ob.GetComponent<Transform>().position;
+			
+		}
+	}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class magic1_hassha : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Translate works in local space by default. The distance is 0.05 per frame, not per
+        // second.
+        transform.Translate(transform.up * 0.05f);
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class migi_osu : MonoBehaviour
+{
+	public GameObject ob;
+	void Start()
+	{
+
+	}
+
+	void Update()
+	{
+
+	}
+
+    /// <summary>
+    /// Pushes ob to the right at 3 units a second through its CharacterController.
+    /// </summary>
+    void OnTriggerStay(Collider other)
+    {
+        if (other.tag == "Player")
+        {
+	        Playermove.osu_action=0.1f;
+			ob.GetComponent<CharacterController>().Move(transform.right * Time.deltaTime * 3);
+		}
+    }
+}
