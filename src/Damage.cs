@@ -25,10 +25,10 @@ public class Damage : MonoBehaviour {
 		_slider.value = enemy_hp;
 
 		// Repeats every frame until the delayed destroy. The camera target returns to
-		// FollowCamera.lo.
+		// FollowCamera.PlayerTransform.
 		if (enemy_hp <= 0) {
 			Destroy (gameObject, 1.5f);
-			FollowCamera.lookTarget2=FollowCamera.lo;
+			FollowCamera.lookTarget2=FollowCamera.PlayerTransform;
 		}
 		
 	}
@@ -73,8 +73,8 @@ public class Damage : MonoBehaviour {
 			Playermove.magic1 = 1;
 			Playermove.magic2 = 0;
 			Playermove.magic3 = 0;
-			PlayerSpirit.spp=0f;
-			PlayerSpirit._sp=30f;
+			sp.spp=0f;
+			sp._sp=30f;
 		}
 
 		}

@@ -31,11 +31,11 @@ public class Damage2 : MonoBehaviour
 		
 		if (enemy_hp <= 0) {
 			Destroy (gameObject, 1.5f);
-			FollowCamera.lookTarget2 = FollowCamera.lo;
+			FollowCamera.lookTarget2 = FollowCamera.PlayerTransform;
 		}
 
 		// The marker turns yellow only while this enemy is the camera target and ti is 1.
-		if (FollowCamera.lookTarget2 == this.gameObject.transform && FollowCamera.ti == 1) {
+		if (FollowCamera.lookTarget2 == this.gameObject.transform && FollowCamera.TargetIndex == 1) {
 			_Image.color= Color.yellow;
 		} else {
 			_Image.color= Color.magenta;
@@ -85,8 +85,8 @@ public class Damage2 : MonoBehaviour
 			Playermove.magic2 = 1;
 			Playermove.magic1 = 0;
 			Playermove.magic3 = 0;
-			PlayerSpirit.spp = 0f;
-			PlayerSpirit._sp = 30f;
+			sp.spp = 0f;
+			sp._sp = 30f;
 		}
 		}
 	}

@@ -22,8 +22,8 @@ public class Damage_p : MonoBehaviour {
 	/// </summary>
 	void P_Damage(){
 		if (gameObject.layer == 13) {
-			ExpStats.exp_no_dame=0f;
-			ExpStats.exp_chain=0f;
+			exp.exp_no_dame=0f;
+			exp.exp_chain=0f;
 			PlayerHPBar.player_hp -= 25f;
 			PlayerHPBar2.player_hp_2sou-=25f;
 			GetComponent<Animator> ().SetBool ("Damage", true); 

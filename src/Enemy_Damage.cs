@@ -22,7 +22,7 @@ public class Enemy_Damage : MonoBehaviour {
 		frag = true;
 	}
 	void chain(){
-		ExpStats.exp_chain++;
+		exp.exp_chain++;
 		frag = false;
 	}
 	
@@ -45,9 +45,9 @@ public class Enemy_Damage : MonoBehaviour {
 				frag = false;
 			}
 			Destroy (gameObject, 1.5f);
-			ExpStats.exp_no_dame+=0.01f;
-			ExpStats.exp_p+=0.1f + ExpStats.exp_no_dame;
-			FollowCamera.lookTarget2=FollowCamera.lo;
+			exp.exp_no_dame+=0.01f;
+			exp.exp_p+=0.1f + exp.exp_no_dame;
+			FollowCamera.lookTarget2=FollowCamera.PlayerTransform;
 		}
 		// Once targeted, the markers stay on; only Start hides them.
 		if (FollowCamera.lookTarget2 == this.gameObject.transform) {
@@ -56,7 +56,7 @@ public class Enemy_Damage : MonoBehaviour {
 		}
 
 		// Yellow only while this enemy is the target and ti is 1.
-		if(FollowCamera.lookTarget2 == this.gameObject.transform && FollowCamera.ti==1){
+		if(FollowCamera.lookTarget2 == this.gameObject.transform && FollowCamera.TargetIndex==1){
 			_Image.enabled=true;
 			_Image2.enabled=true;
 			_Image.color= Color.yellow;
@@ -108,7 +108,7 @@ public class Enemy_Damage : MonoBehaviour {
 			Playermove.magic15 = 0;
 			Playermove.magic16 = 0;
 			Playermove.magic17 = 0;
-			PlayerSpirit.spp=4f;
+			sp.spp=4f;
 		}
 		
 	}

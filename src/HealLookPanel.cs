@@ -64,8 +64,8 @@ public class HealLookPanel : MonoBehaviour
 			Invoke("Call2",0.01f);
 		}}
 
-		// The look buttons are hidden while FollowCamera.ti is nonzero.
-		if(healdead == 0 && FollowCamera.ti == 0){
+		// The look buttons are hidden while FollowCamera.TargetIndex is nonzero.
+		if(healdead == 0 && FollowCamera.TargetIndex == 0){
 		if (LookState==0&&GUI.Button(new Rect(780, 180, 80, 40), "look")){
 			Invoke("Call1",0.01f);
 			Obj.GetComponent<Collider>().enabled=false;

@@ -53,8 +53,8 @@ public class PlayerTargetReset : MonoBehaviour
             Playermove.magic1 = 0;
 
 
-            PlayerSpirit.spp = 0;
-            PlayerSpirit._sp = 30;
+            sp.spp = 0;
+            sp._sp = 30;
 
 
 

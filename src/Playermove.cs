@@ -670,10 +670,10 @@ public class Playermove : MonoBehaviour
 			GetComponent<Animator>().SetBool("Fly2", false);
 			GetComponent<Animator>().SetBool("Fly1", false);
 		}
-		if (CharacterMove0.bs == 1) {
+		if (CharacterMove0.GravityEnabled == 1) {
 			GetComponent<Animator>().SetBool("Motu1", false);
 		}
-		if (CharacterMove0.bs == 0) {
+		if (CharacterMove0.GravityEnabled == 0) {
 			GetComponent<Animator>().SetBool("Motu1", true);
 			
 		}

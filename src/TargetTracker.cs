@@ -39,7 +39,7 @@ public class TargetTracker : MonoBehaviour
 
         GroundedFlag = 0;
 
-        PlayerSpirit.spp = 1.0f;
+        sp.spp = 1.0f;
     }
 
 
@@ -175,8 +175,8 @@ public class TargetTracker : MonoBehaviour
             Playermove.change_mg0 = 0;
             Playermove.magic1 = 0;
 
-            PlayerSpirit.spp = 0;
-            PlayerSpirit._sp = 30;
+            sp.spp = 0;
+            sp._sp = 30;
 
             //ターゲットの初期化。
             b_Target1 = null;

@@ -61,8 +61,8 @@ public class ability8 : MonoBehaviour
             Playermove.magic16 = 0;
             Playermove.magic17 = 0;
 
-            PlayerSpirit.spp = 0;
-            PlayerSpirit._sp = 30;
+            sp.spp = 0;
+            sp._sp = 30;
         }
 
     }

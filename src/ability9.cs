@@ -62,8 +62,8 @@ public class ability9 : MonoBehaviour
             Playermove.magic17 = 0;
 
 
-            PlayerSpirit.spp = 0;
-            PlayerSpirit._sp = 30;
+            sp.spp = 0;
+            sp._sp = 30;
         }
 
     }

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Counts homing targets off in order: a non-player object entering advances bm1.bm_kirikae when
+/// Counts homing targets off in order: a non-player object entering advances TargetTracker.SwitchIndex when
 /// bmo2 is the target for the current step.
 /// </summary>
 public class b_mokuteki : MonoBehaviour
@@ -25,7 +25,7 @@ public class b_mokuteki : MonoBehaviour
 	/// </summary>
 	void mokuteki(){
 		
-		bm1.bm_kirikae++;
+		TargetTracker.SwitchIndex++;
 		frag1 = true;
 		Invoke("mokuteki2",0.5f);
 	}
@@ -42,20 +42,20 @@ public class b_mokuteki : MonoBehaviour
 		
 		else if(frag1 == true){
 			
-			if(bm1.bm_kirikae == 1 && bm1.b_Target1 == bmo2.GetComponent<Transform>()){
+			if(TargetTracker.SwitchIndex == 1 && TargetTracker.b_Target1 == bmo2.GetComponent<Transform>()){
 				
 				mokuteki();
 				frag1 = false;
 				
 			}
-			if(bm1.bm_kirikae == 2 && bm1.b_Target2 == bmo2.GetComponent<Transform>()){
+			if(TargetTracker.SwitchIndex == 2 && TargetTracker.b_Target2 == bmo2.GetComponent<Transform>()){
 				
 				mokuteki();
 				frag1 = false;
 				
 			}
 			
-			if(bm1.bm_kirikae == 3 && bm1.b_Target3 == bmo2.GetComponent<Transform>()){
+			if(TargetTracker.SwitchIndex == 3 && TargetTracker.b_Target3 == bmo2.GetComponent<Transform>()){
 				
 				mokuteki();
 				frag1 = false;

@@ -15,9 +15,9 @@ public class b_suuji : MonoBehaviour
 	/// scene.
 	/// </summary>
 	void Start(){
-		bm1.b_Target1 = null;
-		bm1.b_Target2 = null;
-		bm1.b_Target3 = null;
+		TargetTracker.b_Target1 = null;
+		TargetTracker.b_Target2 = null;
+		TargetTracker.b_Target3 = null;
 	}
 	void Update(){
 		// While motoiro is 1, this turns the object white every frame, and each frame schedules
@@ -38,21 +38,21 @@ public class b_suuji : MonoBehaviour
 
 			
 			
-			if(bm1.b_Target1 == null ){
-				bm1.b_Target1 = bmo.GetComponent<Transform>(); 
+			if(TargetTracker.b_Target1 == null ){
+				TargetTracker.b_Target1 = bmo.GetComponent<Transform>(); 
 				bmo.GetComponent<Renderer>().material.color = Color.red;
 				
 			}
 			// The inequality check stops the object that just took slot 1 from also taking slot 2
 			// in the same call.
-			if(bm1.b_Target2 == null && bm1.b_Target1 != null && bm1.b_Target1 != bmo.GetComponent<Transform>()){
+			if(TargetTracker.b_Target2 == null && TargetTracker.b_Target1 != null && TargetTracker.b_Target1 != bmo.GetComponent<Transform>()){
 				
-				bm1.b_Target2 = bmo.GetComponent<Transform>();
+				TargetTracker.b_Target2 = bmo.GetComponent<Transform>();
 				bmo.GetComponent<Renderer>().material.color = Color.yellow;
 			}
-			if( bm1.b_Target3 == null && bm1.b_Target1 != null && bm1.b_Target2 != null && bm1.b_Target2 != bmo.GetComponent<Transform>()
-			   && bm1.b_Target1 != bmo.GetComponent<Transform>()){
-				bm1.b_Target3 = bmo.GetComponent<Transform>();
+			if( TargetTracker.b_Target3 == null && TargetTracker.b_Target1 != null && TargetTracker.b_Target2 != null && TargetTracker.b_Target2 != bmo.GetComponent<Transform>()
+			   && TargetTracker.b_Target1 != bmo.GetComponent<Transform>()){
+				TargetTracker.b_Target3 = bmo.GetComponent<Transform>();
 				bmo.GetComponent<Renderer>().material.color = Color.blue;
 			}
 			

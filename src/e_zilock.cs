@@ -14,12 +14,12 @@ public class e_zilock : MonoBehaviour {
 	/// colour as it was.
 	/// </summary>
 	void Update () {
-		if(FollowCamera.ti == 0){
+		if(FollowCamera.TargetIndex == 0){
 			
 			scoreText.text = "o";
 			scoreText.color = Color.black;
 		}
-		if(FollowCamera.ti == 1){
+		if(FollowCamera.TargetIndex == 1){
 			
 			scoreText.text = "o";
 			scoreText.color = Color.yellow;

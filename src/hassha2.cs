@@ -39,7 +39,7 @@ public class hassha2 : MonoBehaviour
 
 
         // Running out of spirit sets mg_destroy to 0 and destroys the projectile.
-        if (PlayerSpirit._sp <= 0)
+        if (sp._sp <= 0)
         {
             Playermove.mg_destroy = 0;
             Destroy(this.gameObject);

@@ -42,7 +42,7 @@ public class moti_ball2 : MonoBehaviour {
 			motitime = 0.1f;
 			if (Playermove.mg_item == 1 && CatchStage == 0f) {
 				SpecialActive = 1f;
-				PlayerSpirit._sp = 30f;
+				sp._sp = 30f;
 				(transform as Transform).parent = player.transform;
 				GetComponent<Transform>().position = target.position;
 				GravityEnabled = 0;
@@ -59,9 +59,9 @@ public class moti_ball2 : MonoBehaviour {
 			// Throwing needs CatchStage 1. The ball is unparented here and Call2 starts the flight
 			// after 0.2 s.
 			if (Playermove.mg_item == 1 && CatchStage == 1f) {
-				PlayerSpirit.spp = 0f;
+				sp.spp = 0f;
 				(transform as Transform).parent = null;
-				PlayerSpirit._sp = 30f;
+				sp._sp = 30f;
 				Invoke("Call2",0.2f);
 
 			}
@@ -73,7 +73,7 @@ public class moti_ball2 : MonoBehaviour {
 	}
 	void Call2(){
 		CatchStage = 2;
-		PlayerSpirit._sp = 30f;
+		sp._sp = 30f;
 		// The flight lasts 1.5 s, after which Call3 returns the ball to stage 0.
 		Invoke ("Call3", 1.5f);
 	}
@@ -86,7 +86,7 @@ public class moti_ball2 : MonoBehaviour {
 		CatchStage = 2;
 		if(moti_sp == 1){
 			Invoke ("Call3", 1f);
-			PlayerSpirit._sp = 30f;
+			sp._sp = 30f;
 		}
 		Playermove.Kaihi_s = 3f;
 		Playermove.s_s = 3f;
@@ -124,9 +124,9 @@ public class moti_ball2 : MonoBehaviour {
 		}
 		if(SpecialActive == 1f){
 			// Releases the ball only when _sp is spent, every magic flag is 0 and sp_ball is 0.
-			if(PlayerSpirit._sp <= 0 && Playermove.magic1 == 0 && Playermove.magic2 == 0 && Playermove.magic3 == 0 &&  Playermove.magic4 == 0 && Playermove.magic5 == 0 && Playermove.magic6 == 0 && Playermove.magic7 == 0 && Playermove.magic8 == 0 && Playermove.magic9 == 0 && Playermove.magic10 == 0 && Playermove.magic11 == 0 && Playermove.magic12 == 0 && Playermove.magic13 == 0 && Playermove.magic14 == 0 && Playermove.magic15 == 0 && Playermove.magic16 == 0 && Playermove.magic17 == 0 && PlayerSpirit.sp_ball == 0){
+			if(sp._sp <= 0 && Playermove.magic1 == 0 && Playermove.magic2 == 0 && Playermove.magic3 == 0 &&  Playermove.magic4 == 0 && Playermove.magic5 == 0 && Playermove.magic6 == 0 && Playermove.magic7 == 0 && Playermove.magic8 == 0 && Playermove.magic9 == 0 && Playermove.magic10 == 0 && Playermove.magic11 == 0 && Playermove.magic12 == 0 && Playermove.magic13 == 0 && Playermove.magic14 == 0 && Playermove.magic15 == 0 && Playermove.magic16 == 0 && Playermove.magic17 == 0 && sp.sp_ball == 0){
 				Playermove.idoo = 1;
-				PlayerSpirit.spp = 0f;
+				sp.spp = 0f;
 				Playermove.change_mg0 = 0;
 				(transform as Transform).parent = null;
 				Invoke("Call2_2",0.2f);
@@ -138,7 +138,7 @@ public class moti_ball2 : MonoBehaviour {
 			if( CatchStage == 1f){
 				transform.LookAt (target2);
 				Playermove.change_mg0 = 1;
-				PlayerSpirit.spp = 3f;
+				sp.spp = 3f;
 				GravityEnabled = 0;
 				Playermove.kaijo_mg0 = 1;
 				Playermove.Attack_s = 0.1f;
@@ -147,7 +147,7 @@ public class moti_ball2 : MonoBehaviour {
 				moti_sp = 1;
 			}
 			if( CatchStage == 2f){
-				PlayerSpirit.spp = 0f;
+				sp.spp = 0f;
 				Playermove.change_mg0 = 0;
 				
 				// Moves 6.1 forward and 8.1 up per second in the ball's own space while gravity

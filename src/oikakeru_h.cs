@@ -13,7 +13,7 @@ public class oikakeru_h : MonoBehaviour {
 		oi = 100f;
 		
 		// プレイヤーがどこにいるか探す
-		Transform c_Target1 = GameObject.Find("Player").transform;
+		b_Target1 = GameObject.Find("Player").transform;
 
 	}
 	

@@ -14,6 +14,6 @@ public class sp_huku : MonoBehaviour
     void Update()
     {
         // A Slider clamps its value to its own min and max, and this script sets neither.
-        p_sp_slider_huku.value = PlayerSpirit._sp; 
+        p_sp_slider_huku.value = sp._sp; 
     }
 }
