@@ -1,0 +1,75 @@
+using UnityEngine;
+using UnityStandardAssets.CrossPlatformInput;
+using Xunit;
+
+// Job 5: player movement. The camera is turned to look along +x, where the way is clear.
+public class MovementTests
+{
+	readonly GameObject player;
+
+	public MovementTests()
+	{
+		player = FreshStage.Load();
+		GameObject.Find("Main Camera").GetComponent<FollowCamera>().horizontalAngle = 90;
+		Engine.Frame();
+	}
+
+	string At => player.transform.position.ToString();
+
+	[Fact]
+	public void TheAxesWalkThePlayerAwayFromTheCameraAndTurnIt()
+	{
+		Input.SetAxis("Vertical", 1);
+		Engine.Frames(60);
+		Assert.Equal(new Vector3(5, 1, 0).ToString(), At);
+		Assert.Equal(1, player.transform.forward.x, 3);
+		Assert.True(player.GetComponent<Animator>().GetBool("walk"));
+		Input.Reset();
+		Engine.Frame();
+		Assert.False(player.GetComponent<Animator>().GetBool("walk"));
+	}
+
+	// The scripts probe the ground 0.4-0.5 below the player's pivot; the example puts the pivot in
+	// the middle of the 2-unit body, so here it goes to the feet as in the game's model.
+	[Fact]
+	public void JumpingAndButton1JumpFromTheGround()
+	{
+		player.GetComponent<CharacterController>().center = new Vector3(0, 0.1f, 0);
+		Engine.Frames(10);
+		CrossPlatformInputManager.SetButtonDown("Jumping");
+		Engine.Frames(20);
+		Assert.True(player.GetComponent<Animator>().GetBool("Jump"));
+		Assert.True(player.transform.position.y > 0.5f);
+		CrossPlatformInputManager.SetButtonUp("Jumping");
+		Engine.Frames(60);
+		Assert.Equal(0, player.transform.position.y, 3);
+		Input.SetKey(KeyCode.Joystick1Button1, true);
+		Engine.Frames(20);
+		Assert.True(player.transform.position.y > 0.5f);
+	}
+
+	[Fact]
+	public void DashingAndButton3AddSpeedWhileWalking()
+	{
+		Input.SetAxis("Vertical", 1);
+		CrossPlatformInputManager.SetButtonDown("Dashing");
+		Engine.Frames(60);
+		Assert.Equal(new Vector3(7, 1, 0).ToString(), At);
+		Assert.True(player.GetComponent<Animator>().GetBool("Dash"));
+		CrossPlatformInputManager.SetButtonUp("Dashing");
+		Input.SetKey(KeyCode.Joystick1Button3, true);
+		Engine.Frames(60);
+		Assert.Equal(new Vector3(14, 1, 0).ToString(), At);
+	}
+
+	[Fact]
+	public void OnAWallTheAxesMoveThePlayerInWorldAxes()
+	{
+		Playermove.hidari_hanntenn = 1;
+		Playermove.tobu = 2;
+		Playermove.gravity = 1;
+		Input.SetAxis("Vertical", 1);
+		Engine.Frames(30);
+		Assert.Equal(new Vector3(0, 4, 0).ToString(), At);
+	}
+}
