@@ -78,6 +78,7 @@ public class ProbeHudTests
 		var one1 = left.AddComponent<texthitotujb_tasikame1>();
 		var one2 = right.AddComponent<texthitotujb_tasikame2>();
 		(one1._text1, one1.TargetObject, one2._text1, one2.TargetObject) = (texts[2], right, texts[2], left);
+		Engine.Frames(2);
 		// left lifted, right lifted, what the pair and the single text show
 		foreach ((bool l, bool r, bool both, bool single) in new[] { (true, false, true, false), (true, true, false, true), (false, true, false, false), (false, false, true, true) })
 		{
