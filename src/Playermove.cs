@@ -2154,6 +2154,7 @@ public class Playermove : MonoBehaviour
 				{
 					GetComponent<Animator>().SetBool("Hissatu", true);
 					Invoke("His", 0.5f);
+					hissatu_damage = 1;
 					Attack_s = 1;
 				}
 				else
@@ -2444,6 +2445,7 @@ public class Playermove : MonoBehaviour
 				{
 					GetComponent<Animator>().SetBool("Hissatu", true);
 					Invoke("His", 0.5f);
+					hissatu_damage = 1;
 					Attack_s = 1;
 				}
 				else

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Xunit;
 
 // Stage 1-1 on a fresh engine, its first frame run, with the statics that outlive scenes and that
 // no Start sets back put to their first values.
@@ -22,10 +23,13 @@ static class FreshStage
 		Playermove.heal_2 = 3;
 		FollowCamera.TargetIndex = FollowCamera.c_hhanten = CharacterStatus.came = CharacterStatus.cam = 0;
 		FollowCamera.offset = Vector3.zero;
+		FollowCamera.distance = 0.1f;
 		HealLookPanel.healdead = HealLookPanel.tomaru = 0;
 		Stage.Register();
 		Engine.LoadScene("1-1");
 		Engine.Frame();
 		return GameObject.Find("Player");
 	}
+
+	public static void Near(Vector3 want, Vector3 got) => Assert.True((want - got).magnitude < 1e-3f, $"{got} is not {want}");
 }

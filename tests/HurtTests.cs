@@ -96,7 +96,7 @@ public class HurtTests
 		Engine.Frames(6);
 		area.SendMessage("Enemyback_End");
 		Engine.Frames(6);
-		Assert.Equal(new Vector3(19, 1, 19).ToString(), enemy.transform.position.ToString());
+		FreshStage.Near(new Vector3(19, 1, 19), enemy.transform.position);
 	}
 
 	[Fact]

@@ -14,14 +14,12 @@ public class MovementTests
 		Engine.Frame();
 	}
 
-	string At => player.transform.position.ToString();
-
 	[Fact]
 	public void TheAxesWalkThePlayerAwayFromTheCameraAndTurnIt()
 	{
 		Input.SetAxis("Vertical", 1);
 		Engine.Frames(60);
-		Assert.Equal(new Vector3(5, 1, 0).ToString(), At);
+		FreshStage.Near(new Vector3(5, 1, 0), player.transform.position);
 		Assert.Equal(1, player.transform.forward.x, 3);
 		Assert.True(player.GetComponent<Animator>().GetBool("walk"));
 		Input.Reset();
@@ -54,12 +52,12 @@ public class MovementTests
 		Input.SetAxis("Vertical", 1);
 		CrossPlatformInputManager.SetButtonDown("Dashing");
 		Engine.Frames(60);
-		Assert.Equal(new Vector3(7, 1, 0).ToString(), At);
+		FreshStage.Near(new Vector3(7, 1, 0), player.transform.position);
 		Assert.True(player.GetComponent<Animator>().GetBool("Dash"));
 		CrossPlatformInputManager.SetButtonUp("Dashing");
 		Input.SetKey(KeyCode.Joystick1Button3, true);
 		Engine.Frames(60);
-		Assert.Equal(new Vector3(14, 1, 0).ToString(), At);
+		FreshStage.Near(new Vector3(14, 1, 0), player.transform.position);
 	}
 
 	[Fact]
@@ -70,6 +68,6 @@ public class MovementTests
 		Playermove.gravity = 1;
 		Input.SetAxis("Vertical", 1);
 		Engine.Frames(30);
-		Assert.Equal(new Vector3(0, 4, 0).ToString(), At);
+		FreshStage.Near(new Vector3(0, 4, 0), player.transform.position);
 	}
 }
