@@ -132,15 +132,18 @@ public class HitTests
 	{
 		var shop = Stage.Box("shop", new Vector3(10, 1, 10), One).AddComponent<heal_level>();
 		shop.gameObject.AddComponent<MeshRenderer>();
-		exp.exp_p = 25;
+		exp.exp_p = 45;
 		exp.exp_level = 10;
 		Engine.Frame();
 		shop.SendMessage("E_Damage");
 		shop.SendMessage("E_Damage");
-		Assert.Equal((4, 4, 15f, 20f), (Playermove.heal_2, Playermove.heal_1, exp.exp_p, exp.exp_level));
+		Assert.Equal((4, 4, 35f, 20f), (Playermove.heal_2, Playermove.heal_1, exp.exp_p, exp.exp_level));
 		Engine.Frames(61);
 		shop.SendMessage("E_Damage");
-		Assert.Equal((4, 15f), (Playermove.heal_2, exp.exp_p));
+		Assert.Equal((5, 15f, 40f), (Playermove.heal_2, exp.exp_p, exp.exp_level));
+		Engine.Frames(61);
+		shop.SendMessage("E_Damage");
+		Assert.Equal((5, 15f), (Playermove.heal_2, exp.exp_p));
 	}
 
 	[Fact]

@@ -39,7 +39,7 @@ public class HudTests
 	}
 
 	[Fact]
-	public void HPRegainsADrainsByDayStopsWhenFrozenAndIsCappedByTheSecondBar()
+	public void HPRegainsDrainsByDayStopsWhenFrozenAndIsCappedByTheSecondBar()
 	{
 		PlayerHPBar.player_hp = 30;
 		Engine.Frames(60);
