@@ -16,6 +16,7 @@ public class DayNightTests
 	[Fact]
 	public void ZonesSwitchDayAndNightForLightFogStarsAndHP()
 	{
+		yoru.yoru_stay = 1;
 		Stage.Build();
 		Transform player = GameObject.Find("Player").transform;
 		var lamp = new GameObject("light").AddComponent<Light>();
@@ -26,25 +27,25 @@ public class DayNightTests
 		Stage.Box("asa", new Vector3(20, 1, 0), new Vector3(2, 2, 2), true).AddComponent<asa>();
 		Stage.Box("yoru", new Vector3(-20, 1, 0), new Vector3(2, 2, 2), true).AddComponent<yoru>();
 
-		player.position = new Vector3(-20, 1, 0);
-		Engine.Frames(2);
-		Assert.Equal((1, 0), (yoru.yoru_stay, asa.asa_stay));
-		Assert.Equal(Color.black, lamp.color);
-		Assert.Equal(Color.black, RenderSettings.fogColor);
-		Assert.True(stars.isPlaying);
-		float hp = PlayerHPBar.player_hp;
-		Engine.Frames(60);
-		Assert.Equal(hp + 0.6f, PlayerHPBar.player_hp, 2);
-
 		player.position = new Vector3(20, 1, 0);
 		Engine.Frames(2);
 		Assert.Equal((0, 1), (yoru.yoru_stay, asa.asa_stay));
 		Assert.Equal(Color.white, lamp.color);
 		Assert.Equal(Color.white, RenderSettings.fogColor);
 		Assert.False(stars.isPlaying);
-		hp = PlayerHPBar.player_hp;
+		float hp = PlayerHPBar.player_hp;
 		Engine.Frames(60);
 		Assert.Equal(hp - 0.42f, PlayerHPBar.player_hp, 2);
+
+		player.position = new Vector3(-20, 1, 0);
+		Engine.Frames(2);
+		Assert.Equal((1, 0), (yoru.yoru_stay, asa.asa_stay));
+		Assert.Equal(Color.black, lamp.color);
+		Assert.Equal(Color.black, RenderSettings.fogColor);
+		Assert.True(stars.isPlaying);
+		hp = PlayerHPBar.player_hp;
+		Engine.Frames(60);
+		Assert.Equal(hp + 0.6f, PlayerHPBar.player_hp, 2);
 	}
 
 	[Fact]
