@@ -28,8 +28,10 @@ public class MagicPickupTests
 		Assert.Equal("Horming", magic.text);
 		Assert.Equal(30f, sp._sp);
 		sp.spp = 3;
-		Engine.Frames(600);
+		Engine.Frames(300);
 		Slider slider = GameObject.Find("sp_huku").GetComponent<Slider>();
+		Assert.Equal(15f, slider.value, 2);
+		Engine.Frames(300);
 		Assert.InRange(sp._sp, 0f, 0.2f);
 		Assert.Equal(sp._sp, slider.value);
 		Assert.Equal(1, Playermove.magic1);

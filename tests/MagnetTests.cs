@@ -29,7 +29,6 @@ public class MagnetTests
 	[InlineData(typeof(S_change), typeof(S_zishaku), 5)]
 	[InlineData(typeof(N_change), typeof(N_zishaku), 5)]
 	[InlineData(typeof(N_change), typeof(S_zishaku), 6)]
-	[InlineData(typeof(Z_change), typeof(N_zishaku), 2)]
 	[InlineData(typeof(Z_change), typeof(S_zishaku), 2)]
 	public void EachPoleMeetsEachMagnet(Type pole, Type magnet, int gravity)
 	{

@@ -11,7 +11,8 @@ static class Share11
 		Engine.Reset();
 		foreach (FieldInfo f in typeof(Playermove).GetFields(BindingFlags.Public | BindingFlags.Static))
 			f.SetValue(null, f.FieldType == typeof(int) ? 0 : (object)0f);
-		Playermove.gravity = 2;
+		Playermove.gravity = 2; Playermove.attack_power = 5; Playermove.hissatu_power = 10; Playermove.hissatu = 1;
+		Playermove.hissatu_time = 20; Playermove.heal_1 = Playermove.heal_2 = 3; Playermove.osu_action = -1;
 		sp._sp = 30; sp.spp = 0; sp.sp_ball = 0;
 		PlayerHPBar.player_hp = 60; PlayerHPBar.player_hp_jojo = 0; PlayerHPBar.hpd = 0; PlayerHPBar2.player_hp_2sou = 60;
 		FollowCamera.TargetIndex = 0; FollowCamera.c_hhanten = 0; FollowCamera.distance = 0.1f; FollowCamera.offset = Vector3.zero;
