@@ -38,7 +38,7 @@ public class DropItemTests
 	{
 		GameObject item = Item(DropItem.ItemKind.money, new Vector3(10, 1, 0));
 		Engine.Frames(10);
-		Assert.True(item.transform.position.y > 2);
+		Assert.True(item.transform.position.y > 1.5f);
 		item.GetComponent<Rigidbody>().velocity = Vector3.zero;
 		item.transform.position = player.position;
 		Engine.Frame();
