@@ -34,7 +34,7 @@ public class Damage2 : MonoBehaviour
 			FollowCamera.lookTarget2 = FollowCamera.PlayerTransform;
 		}
 
-		// The marker turns yellow only while this enemy is the camera target and ti is 1.
+		// The marker turns yellow only while this enemy is the camera target and TargetIndex is 1.
 		if (FollowCamera.lookTarget2 == this.gameObject.transform && FollowCamera.TargetIndex == 1) {
 			_Image.color= Color.yellow;
 		} else {

@@ -55,7 +55,7 @@ public class Enemy_Damage : MonoBehaviour {
 			_Image2.enabled=true;
 		}
 
-		// Yellow only while this enemy is the target and ti is 1.
+		// Yellow only while this enemy is the target and TargetIndex is 1.
 		if(FollowCamera.lookTarget2 == this.gameObject.transform && FollowCamera.TargetIndex==1){
 			_Image.enabled=true;
 			_Image2.enabled=true;

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Fills bm1's three target slots in order with this object and colours it red, yellow or blue for
+/// Fills TargetTracker's three target slots in order with this object and colours it red, yellow or blue for
 /// slots 1, 2 and 3.
 /// </summary>
 public class b_suuji : MonoBehaviour

@@ -10,7 +10,7 @@ public class e_zilock : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Turns the marker yellow when ti is 1 and black when it is 0; any other value leaves the
+	/// Turns the marker yellow when TargetIndex is 1 and black when it is 0; any other value leaves the
 	/// colour as it was.
 	/// </summary>
 	void Update () {
