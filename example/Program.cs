@@ -71,9 +71,9 @@ public static class Stage
 		Box("Ground", new Vector3(0, -0.5f, 0), new Vector3(200, 1, 200));
 
 		var player = new GameObject("Player") { tag = "Player", layer = 13 };
-		player.transform.position = new Vector3(0, 1, 0);
 		player.transform.localScale = new Vector3(10, 10, 10);
 		var body = player.AddComponent<CharacterController>();
+		body.center = new Vector3(0, 0.1f, 0);
 		body.radius = 0.05f;
 		body.height = 0.2f;
 		player.AddComponent<Animator>();

@@ -157,7 +157,7 @@ public class ActionTests
 		Assert.Null(GameObject.Find("toujou1(Clone)"));
 		Engine.Frame(0.1f);
 		GameObject first = GameObject.Find("toujou1(Clone)");
-		FreshStage.Near(new Vector3(0, 1, -10), first.transform.position);
+		FreshStage.Near(new Vector3(0, 0, -10), first.transform.position);
 		first.name = "first";
 		Engine.Frames(699, 0.1f);
 		Assert.Null(GameObject.Find("toujou1(Clone)"));

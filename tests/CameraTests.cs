@@ -14,13 +14,13 @@ public class CameraTests
 	[Fact]
 	public void FollowsThePlayerFromBehindAndAboveAndTurnsWithTheKeys()
 	{
-		player.transform.position = new Vector3(10, 1, 0);
+		player.transform.position = new Vector3(10, 0, 0);
 		Engine.Frame();
-		Share11.Near(new Vector3(10, 6.5f, -5.196f), cam.position);
+		Share11.Near(new Vector3(10, 5.5f, -5.196f), cam.position);
 		Share11.Near(new Vector3(0, -0.5f, 0.866f), cam.forward);
 		Input.SetKey(KeyCode.E, true);
 		Engine.Frames(45);
-		Share11.Near(new Vector3(4.804f, 6.5f, 0), cam.position);
+		Share11.Near(new Vector3(4.804f, 5.5f, 0), cam.position);
 	}
 
 	[Fact]
@@ -53,6 +53,9 @@ public class CameraTests
 		Assert.Equal(1, FollowCamera.TargetIndex);
 		Assert.Equal(Color.yellow, marker.color);
 		Assert.Equal(Color.yellow, enemy.GetComponent<Damage2>()._Image.color);
+		// While the player was lookTarget2, FollowCamera's ray up from its feet met its own body and
+		// held tcame at 0.8 s: the camera turns once that runs out.
+		Engine.Frames(48);
 		Assert.Equal(45f, follow.horizontalAngle, 3);
 		Input.SetKey(KeyCode.U, false);
 		Engine.Frame();
@@ -69,11 +72,11 @@ public class CameraTests
 		FollowCamera.c_hhanten = 1;
 		Engine.Frame();
 		Assert.Equal(90f, Camera.main.fieldOfView);
-		Share11.Near(new Vector3(-6, 1.3f, 0), cam.position);
+		Share11.Near(new Vector3(-6, 0.3f, 0), cam.position);
 		FollowCamera.c_hhanten = 0;
 		Engine.Frame();
 		Assert.Equal(60f, Camera.main.fieldOfView);
-		Share11.Near(new Vector3(-6, 3.5f, 0), cam.position);
+		Share11.Near(new Vector3(-6, 2.5f, 0), cam.position);
 	}
 
 	[Fact]

@@ -63,6 +63,9 @@ public class HitTests
 		Engine.Frame();
 		Swing();
 		Assert.Same(enemy.transform, FollowCamera.lookTarget2);
+		// While the player was lookTarget2, FollowCamera's ray up from its feet met its own body and
+		// held tcame at 0.8 s: the camera turns once that runs out.
+		Engine.Frames(48);
 		Assert.InRange(Camera.main.GetComponent<FollowCamera>().horizontalAngle, 25, 40);
 		Assert.Equal(Color.yellow, enemy.GetComponent<Damage2>()._Image.color);
 		enemy.GetComponent<Damage2>().enemy_hp = 0;

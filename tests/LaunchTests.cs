@@ -16,14 +16,14 @@ public class LaunchTests
 	[Fact]
 	public void JumpPadLiftsThePlayerForHalfASecondEachTimeItLands()
 	{
-		player.transform.position = new Vector3(-6, 1, 6);
+		player.transform.position = new Vector3(-6, 0, 6);
 		Engine.Frame();
 		Assert.Equal(1, Playermove.gravity);
 		Engine.Frames(30);
-		Assert.InRange(player.transform.position.y, 6f, 6.2f);
+		Assert.InRange(player.transform.position.y, 5f, 5.2f);
 		Assert.Equal(2, Playermove.gravity);
 		Engine.Frames(30);
-		Assert.InRange(player.transform.position.y, 1.3f, 1.7f);
+		Assert.InRange(player.transform.position.y, 0.3f, 0.7f);
 		Assert.Equal(1, Playermove.gravity);
 	}
 

@@ -19,7 +19,7 @@ public class MovementTests
 	{
 		Input.SetAxis("Vertical", 1);
 		Engine.Frames(60);
-		FreshStage.Near(new Vector3(5, 1, 0), player.transform.position);
+		FreshStage.Near(new Vector3(5, 0, 0), player.transform.position);
 		Assert.Equal(1, player.transform.forward.x, 3);
 		Assert.True(player.GetComponent<Animator>().GetBool("walk"));
 		Input.Reset();
@@ -27,12 +27,9 @@ public class MovementTests
 		Assert.False(player.GetComponent<Animator>().GetBool("walk"));
 	}
 
-	// The scripts probe the ground 0.4-0.5 below the player's pivot; the example puts the pivot in
-	// the middle of the 2-unit body, so here it goes to the feet as in the game's model.
 	[Fact]
 	public void JumpingAndButton1JumpFromTheGround()
 	{
-		player.GetComponent<CharacterController>().center = new Vector3(0, 0.1f, 0);
 		Engine.Frames(10);
 		CrossPlatformInputManager.SetButtonDown("Jumping");
 		Engine.Frames(20);
@@ -52,12 +49,12 @@ public class MovementTests
 		Input.SetAxis("Vertical", 1);
 		CrossPlatformInputManager.SetButtonDown("Dashing");
 		Engine.Frames(60);
-		FreshStage.Near(new Vector3(7, 1, 0), player.transform.position);
+		FreshStage.Near(new Vector3(7, 0, 0), player.transform.position);
 		Assert.True(player.GetComponent<Animator>().GetBool("Dash"));
 		CrossPlatformInputManager.SetButtonUp("Dashing");
 		Input.SetKey(KeyCode.Joystick1Button3, true);
 		Engine.Frames(60);
-		FreshStage.Near(new Vector3(14, 1, 0), player.transform.position);
+		FreshStage.Near(new Vector3(14, 0, 0), player.transform.position);
 	}
 
 	[Fact]
@@ -68,6 +65,6 @@ public class MovementTests
 		Playermove.gravity = 1;
 		Input.SetAxis("Vertical", 1);
 		Engine.Frames(30);
-		FreshStage.Near(new Vector3(0, 4, 0), player.transform.position);
+		FreshStage.Near(new Vector3(0, 3, 0), player.transform.position);
 	}
 }

@@ -16,7 +16,7 @@ public class TeleportTests
 		Engine.Frame();
 	}
 
-	static GameObject Spot(float x, float z) => new GameObject("spot") { transform = { position = new Vector3(x, 1, z) } };
+	static GameObject Spot(float x, float z) => new GameObject("spot") { transform = { position = new Vector3(x, 0, z) } };
 
 	[Fact]
 	public void PlayerTeleporterMovesThePlayerToItsDestination()
