@@ -5,7 +5,7 @@ using Xunit;
 // Job 15: the camera.
 public class CameraTests
 {
-	readonly Playermove player = Share11.Stage11();
+	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();
 	readonly Transform cam = Camera.main.transform;
 	readonly FollowCamera follow = Camera.main.GetComponent<FollowCamera>();
 
@@ -16,11 +16,11 @@ public class CameraTests
 	{
 		player.transform.position = new Vector3(10, 0, 0);
 		Engine.Frame();
-		Share11.Near(new Vector3(10, 5.5f, -5.196f), cam.position);
-		Share11.Near(new Vector3(0, -0.5f, 0.866f), cam.forward);
+		FreshStage.Near(new Vector3(10, 5.5f, -5.196f), cam.position);
+		FreshStage.Near(new Vector3(0, -0.5f, 0.866f), cam.forward);
 		Input.SetKey(KeyCode.E, true);
 		Engine.Frames(45);
-		Share11.Near(new Vector3(4.804f, 5.5f, 0), cam.position);
+		FreshStage.Near(new Vector3(4.804f, 5.5f, 0), cam.position);
 	}
 
 	[Fact]
@@ -72,11 +72,11 @@ public class CameraTests
 		FollowCamera.c_hhanten = 1;
 		Engine.Frame();
 		Assert.Equal(90f, Camera.main.fieldOfView);
-		Share11.Near(new Vector3(-6, 0.3f, 0), cam.position);
+		FreshStage.Near(new Vector3(-6, 0.3f, 0), cam.position);
 		FollowCamera.c_hhanten = 0;
 		Engine.Frame();
 		Assert.Equal(60f, Camera.main.fieldOfView);
-		Share11.Near(new Vector3(-6, 2.5f, 0), cam.position);
+		FreshStage.Near(new Vector3(-6, 2.5f, 0), cam.position);
 	}
 
 	[Fact]

@@ -4,7 +4,7 @@ using Xunit;
 // Job 14: catch and throw.
 public class CatchThrowTests
 {
-	readonly Playermove player = Share11.Stage11();
+	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();
 	GameObject hand;
 	moti_ball2 ball;
 

@@ -1,35 +1,41 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Stage 1-1 on a fresh engine, its first frame run, with the statics that outlive scenes and that
-// no Start sets back put to their first values.
+// A fresh engine with the statics set as a new game has them (statics outlive tests as they outlive
+// scenes), and stage 1-1 loaded with its first frame run.
 static class FreshStage
 {
-	public static GameObject Load()
+	public static void Reset()
 	{
 		Engine.Reset();
+		foreach (FieldInfo f in typeof(Playermove).GetFields(BindingFlags.Public | BindingFlags.Static))
+			f.SetValue(null, f.FieldType == typeof(int) ? 0 : (object)0f);
+		Playermove.attack_power = 5; Playermove.hissatu_power = 10; Playermove.hissatu = 1;
+		Playermove.hissatu_time = 20; Playermove.heal_1 = Playermove.heal_2 = 3; Playermove.osu_action = -1;
+		sp._sp = 30; sp.spp = 0; sp.sp_ball = 0;
 		PlayerHPBar.player_hp = PlayerHPBar.player_hp2 = PlayerHPBar2.player_hp_2sou = PlayerHPBar2.player_hp2_2sou = 60;
 		PlayerHPBar.player_hp_jojo = PlayerHPBar.hpd = 0;
 		PlayerHPBar.phpm = 1;
 		exp.exp_p = exp.exp_no_dame = exp.exp_chain = 0;
 		exp.exp_level = 1;
-		Playermove.gravity = Playermove.muki_j = Playermove.muki_kaiten = Playermove.h_muki = Playermove.gmuki = Playermove.hidari_hanntenn = 0;
-		Playermove.gr = Playermove.g_p = Playermove.g_saka = Playermove.t_mae = Playermove.at_forward = Playermove.hissatu_damage = 0;
-		Playermove.jump = Playermove.jump2 = Playermove.gtime = Playermove.i_ds = Playermove.s_s = Playermove.Kaihi_s = Playermove.Attack_s = 0;
-		Playermove.idoo_s = Playermove.i_m = Playermove.atcombo_time = Playermove.attack_combo = 0;
-		Playermove.magic4 = Playermove.magic5 = Playermove.magic6 = Playermove.magic7 = Playermove.magic8 = Playermove.magic9 = Playermove.magic10 = 0;
-		Playermove.magic11 = Playermove.magic12 = Playermove.magic13 = Playermove.magic14 = Playermove.magic15 = Playermove.magic16 = Playermove.magic17 = 0;
-		Playermove.attack_power = 5;
-		Playermove.heal_2 = 3;
 		FollowCamera.TargetIndex = FollowCamera.c_hhanten = CharacterStatus.came = CharacterStatus.cam = 0;
-		FollowCamera.offset = Vector3.zero;
-		FollowCamera.distance = 0.1f;
-		HealLookPanel.healdead = HealLookPanel.tomaru = 0;
+		FollowCamera.distance = 0.1f; FollowCamera.offset = Vector3.zero;
+		HealLookPanel.tomaru = HealLookPanel.healdead = 0;
+		CharacterMove0.GravityEnabled = 1; ball_E_dame.ball_ability = 0; asa.asa_stay = 0; yoru.yoru_stay = 0;
+		TargetTracker.SwitchIndex = 1; TargetTracker.b_Target1 = TargetTracker.b_Target2 = TargetTracker.b_Target3 = null;
+		b_suuji.motoiro = 0;
+	}
+
+	public static GameObject Load()
+	{
+		Reset();
 		Stage.Register();
 		Engine.LoadScene("1-1");
 		Engine.Frame();
 		return GameObject.Find("Player");
 	}
 
-	public static void Near(Vector3 want, Vector3 got) => Assert.True((want - got).magnitude < 1e-3f, $"{got} is not {want}");
+	public static void Near(Vector3 want, Vector3 got, float tolerance = 1e-3f) =>
+		Assert.True((want - got).magnitude < tolerance, $"{got} is not {want}");
 }

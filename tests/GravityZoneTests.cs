@@ -5,7 +5,7 @@ using Xunit;
 // Job 17: gravity zones.
 public class GravityZoneTests
 {
-	public GravityZoneTests() => Share11.Fresh();
+	public GravityZoneTests() => FreshStage.Reset();
 
 	static GameObject Zone(Type script, Vector3 at)
 	{
@@ -17,7 +17,7 @@ public class GravityZoneTests
 	[Fact]
 	public void RightWallZoneTurnsThePlayerOntoTheWallAndTheBackZoneRights()
 	{
-		Playermove player = Share11.Stage11();
+		Playermove player = FreshStage.Load().GetComponent<Playermove>();
 		Zone(typeof(migihanten), new Vector3(0, 1, 0));
 		Engine.Frames(2);
 		Assert.Equal(new Vector3(40, 1, 40), player.transform.localScale);

@@ -8,7 +8,7 @@ public class HomingTests
 
 	public HomingTests()
 	{
-		Share11.Fresh();
+		FreshStage.Reset();
 		new GameObject("Main Camera");
 		player = Stage.Box("Player", new Vector3(0, 1, 0), new Vector3(1, 2, 1));
 		player.tag = "Player";
@@ -31,7 +31,7 @@ public class HomingTests
 	static void Faces(Transform from, Transform to)
 	{
 		Vector3 d = to.position - from.position;
-		Share11.Near(d * (1 / d.magnitude), from.forward, 0.05f);
+		FreshStage.Near(d * (1 / d.magnitude), from.forward, 0.05f);
 	}
 
 	[Fact]

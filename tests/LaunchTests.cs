@@ -4,7 +4,7 @@ using Xunit;
 // Job 19: launch and bounce.
 public class LaunchTests
 {
-	readonly Playermove player = Share11.Stage11();
+	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();
 
 	GameObject Zone<T>(Vector3 at) where T : Component
 	{

@@ -4,7 +4,7 @@ using Xunit;
 // Job 12: magic effects.
 public class MagicEffectTests
 {
-	public MagicEffectTests() => Share11.Fresh();
+	public MagicEffectTests() => FreshStage.Reset();
 
 	[Fact]
 	public void WarpShotFliesOffAndWarpsThePlayerToTheSlopeItReaches()
@@ -17,7 +17,7 @@ public class MagicEffectTests
 		shot.AddComponent<Bullet>();
 		Playermove.magic4 = 1;
 		Engine.Frames(10);
-		Share11.Near(new Vector3(0, 0, 1 + 35 / 6f), shot.transform.position);
+		FreshStage.Near(new Vector3(0, 0, 1 + 35 / 6f), shot.transform.position);
 		Assert.Equal(Vector3.zero, player.transform.position);
 		Engine.Frame();
 		Assert.Equal(shot.transform.position, player.transform.position);
@@ -51,7 +51,7 @@ public class MagicEffectTests
 		Engine.Frame();
 		Assert.True(a == null);
 		Assert.Equal(1, Playermove.mg_destroy);
-		Share11.Near(new Vector3(0, 0, 1 / 6f), b.transform.position, 0.001f);
+		FreshStage.Near(new Vector3(0, 0, 1 / 6f), b.transform.position, 0.001f);
 		sp._sp = 0;
 		Engine.Frame();
 		Assert.True(b == null);
@@ -70,18 +70,18 @@ public class MagicEffectTests
 		bomb.AddComponent<CharacterController>();
 		bomb.AddComponent<bakudan>();
 		Engine.Frames(30);
-		Share11.Near(new Vector3(5, 0, 0), fire.transform.position);
-		Share11.Near(new Vector3(0, 1.5f, 0), up1.transform.position);
-		Share11.Near(new Vector3(0, 1.5f, 0), up2.transform.position);
-		Share11.Near(new Vector3(0, 1, 2.5f), bomb.transform.position);
+		FreshStage.Near(new Vector3(5, 0, 0), fire.transform.position);
+		FreshStage.Near(new Vector3(0, 1.5f, 0), up1.transform.position);
+		FreshStage.Near(new Vector3(0, 1.5f, 0), up2.transform.position);
+		FreshStage.Near(new Vector3(0, 1, 2.5f), bomb.transform.position);
 		Engine.Frames(90);
-		Share11.Near(new Vector3(0, -8, 5), bomb.transform.position, 0.3f);
+		FreshStage.Near(new Vector3(0, -8, 5), bomb.transform.position, 0.3f);
 	}
 
 	[Fact]
 	public void TrailLightAndHiddenThingsFollowThePlayer()
 	{
-		Playermove player = Share11.Stage11();
+		Playermove player = FreshStage.Load().GetComponent<Playermove>();
 		var trail = new GameObject("trail").AddComponent<TrailRenderer>();
 		trail.gameObject.AddComponent<zangeki>();
 		var light = new GameObject("light").AddComponent<Light>();

@@ -5,7 +5,7 @@ using Xunit;
 // Job 11: magic pick-up and the SP meter.
 public class MagicPickupTests
 {
-	readonly Playermove player = Share11.Stage11();
+	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();
 	readonly GameObject ability = GameObject.Find("ability1");
 
 	// A swing at the pick-up set in front of the player: Attack_Start opens the attack area.

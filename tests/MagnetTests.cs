@@ -5,7 +5,7 @@ using Xunit;
 // Job 18: magnets.
 public class MagnetTests
 {
-	readonly Playermove player = Share11.Stage11();
+	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();
 
 	void Enter(Type script)
 	{
@@ -33,6 +33,7 @@ public class MagnetTests
 	public void EachPoleMeetsEachMagnet(Type pole, Type magnet, int gravity)
 	{
 		Playermove.SN_zishaku = 1;
+		Playermove.gravity = 2;
 		Enter(pole);
 		Enter(magnet);
 		Assert.Equal(gravity, Playermove.gravity);

@@ -5,7 +5,7 @@ using Xunit;
 // Job 20: push zones.
 public class PushZoneTests
 {
-	readonly Playermove player = Share11.Stage11();
+	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();
 	readonly GameObject block = new GameObject("block");
 
 	public PushZoneTests()
@@ -28,7 +28,7 @@ public class PushZoneTests
 	{
 		Zone(typeof(mae_osu));
 		Engine.Frames(61);
-		Share11.Near(new Vector3(23, 1, 20), block.transform.position);
+		FreshStage.Near(new Vector3(23, 1, 20), block.transform.position);
 		Assert.True(player.GetComponent<Animator>().GetBool("Osu"));
 	}
 
@@ -53,6 +53,6 @@ public class PushZoneTests
 			Engine.Frame();
 		}
 		Engine.Frames(60);
-		Share11.Near(new Vector3(20 + x, 1, 20 + z), block.transform.position, 0.1f);
+		FreshStage.Near(new Vector3(20 + x, 1, 20 + z), block.transform.position, 0.1f);
 	}
 }

@@ -5,7 +5,7 @@ using Xunit;
 // Job 16: screen effects.
 public class ScreenEffectTests
 {
-	readonly Playermove player = Share11.Stage11();
+	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();
 	readonly GameObject cam = Camera.main.gameObject;
 
 	[Fact]
