@@ -143,8 +143,6 @@ namespace UnityEngine
 		public static Color yellow => new Color(1, 0.92156863f, 0.015686275f, 1);
 
 		public static Color operator -(Color a, Color b) => new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a);
-
-		public override string ToString() => $"RGBA({r:0.000}, {g:0.000}, {b:0.000}, {a:0.000})";
 	}
 
 	public struct Rect

@@ -110,9 +110,8 @@ namespace UnityEngine
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		public void SetBool(string name, bool value) => parameters[name] = value;
 		public void SetFloat(string name, float value) => parameters[name] = value;
-		// Host: the parameters' values.
+		// Host: a parameter's value.
 		public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && (bool)v;
-		public float GetFloat(string name) => parameters.TryGetValue(name, out object v) ? (float)v : 0;
 	}
 
 	public class AudioClip : Object
