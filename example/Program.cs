@@ -113,13 +113,20 @@ public static class Stage
 		Slider hp = Slider("playerHP", hud, 60);
 		hp.gameObject.AddComponent<PlayerHPBar>()._Image = hp.gameObject.AddComponent<Image>();
 		Slider("playerHP2", hud, 60).gameObject.AddComponent<PlayerHPBar2>();
-		Slider("sp_huku", hud, 30).gameObject.AddComponent<sp_huku>().p_sp_slider_huku = hud.FindChild("sp_huku").GetComponent<Slider>();
-		Text("e_zihyouji", hud).gameObject.AddComponent<e_zihyouji>().scoreText = hud.FindChild("e_zihyouji").GetComponent<Text>();
-		Text("e_zi2hyouji", hud).gameObject.AddComponent<e_zi2hyouji>().scoreText = hud.FindChild("e_zi2hyouji").GetComponent<Text>();
-		Text("exp_zihyouji", hud).gameObject.AddComponent<exp_zihyouji>().scoreText = hud.FindChild("exp_zihyouji").GetComponent<Text>();
-		Text("e_zimagic", hud).gameObject.AddComponent<e_zimagic>().scoreText = hud.FindChild("e_zimagic").GetComponent<Text>();
-		Text("e_zilock", hud).gameObject.AddComponent<e_zilock>().scoreText = hud.FindChild("e_zilock").GetComponent<Text>();
-		Text("heal_zihyouji", hud).gameObject.AddComponent<heal_zihyouji>().scoreText = hud.FindChild("heal_zihyouji").GetComponent<Text>();
+		Slider spBar = Slider("sp_huku", hud, 30);
+		spBar.gameObject.AddComponent<sp_huku>().p_sp_slider_huku = spBar;
+		Text ezihyouji = Text("e_zihyouji", hud);
+		ezihyouji.gameObject.AddComponent<e_zihyouji>().scoreText = ezihyouji;
+		Text ezi2hyouji = Text("e_zi2hyouji", hud);
+		ezi2hyouji.gameObject.AddComponent<e_zi2hyouji>().scoreText = ezi2hyouji;
+		Text expzihyouji = Text("exp_zihyouji", hud);
+		expzihyouji.gameObject.AddComponent<exp_zihyouji>().scoreText = expzihyouji;
+		Text ezimagic = Text("e_zimagic", hud);
+		ezimagic.gameObject.AddComponent<e_zimagic>().scoreText = ezimagic;
+		Text ezilock = Text("e_zilock", hud);
+		ezilock.gameObject.AddComponent<e_zilock>().scoreText = ezilock;
+		Text healzihyouji = Text("heal_zihyouji", hud);
+		healzihyouji.gameObject.AddComponent<heal_zihyouji>().scoreText = healzihyouji;
 
 		GameObject enemy = Box("Enemy", new Vector3(0, 1, 8), new Vector3(1, 2, 1));
 		enemy.tag = "Enemy";
