@@ -32,11 +32,15 @@ public class MovementTests
 	{
 		Engine.Frames(10);
 		CrossPlatformInputManager.SetButtonDown("Jumping");
-		Engine.Frames(20);
+		Engine.Frame();
+		CrossPlatformInputManager.SetButtonUp("Jumping");
+		Engine.Frames(18);
 		Assert.True(player.GetComponent<Animator>().GetBool("Jump"));
 		Assert.True(player.transform.position.y > 0.5f);
+		CrossPlatformInputManager.SetButtonDown("Jumping"); // a second press in the air, then a landing
+		Engine.Frame();
 		CrossPlatformInputManager.SetButtonUp("Jumping");
-		Engine.Frames(60);
+		Engine.Frames(120);
 		Assert.Equal(0, player.transform.position.y, 3);
 		Input.SetKey(KeyCode.Joystick1Button1, true);
 		Engine.Frames(20);

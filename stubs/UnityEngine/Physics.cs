@@ -60,7 +60,9 @@ namespace UnityEngine
 
 		public bool isGrounded => grounded;
 
-		// Moves axis by axis; a non-trigger box stops the move where the two meet.
+		// Moves axis by axis; a non-trigger box stops the move a small skin short of it (one a hair
+		// inside comes back out), as the engine's skin width does: it rests on a surface, not in it.
+		const float Skin = 1e-4f;
 		public CollisionFlags Move(Vector3 motion)
 		{
 			Vector3 c = WorldCenter, h = HalfSize, offset = transform.position - c;
@@ -77,8 +79,8 @@ namespace UnityEngine
 					to[axis] += d;
 					if (Overlap(c, h, oc, oh) || !Overlap(to, h, oc, oh)) continue;
 					blocked = true;
-					d = d > 0 ? Math.Min(d, Math.Max(0, oc[axis] - oh[axis] - h[axis] - c[axis]))
-						: Math.Max(d, Math.Min(0, oc[axis] + oh[axis] + h[axis] - c[axis]));
+					d = d > 0 ? Math.Min(d, oc[axis] - oh[axis] - h[axis] - Skin - c[axis])
+						: Math.Max(d, oc[axis] + oh[axis] + h[axis] + Skin - c[axis]);
 				}
 				c[axis] += d;
 				if (blocked) flags |= axis != 1 ? CollisionFlags.Sides : motion.y < 0 ? CollisionFlags.Below : CollisionFlags.Above;
