@@ -11,7 +11,7 @@ public class enter2_1 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-
+        kieru_ter.kieru_ter_1 = 0;
     }
 
     // Update is called once per frame

@@ -97,5 +97,18 @@ public class ExitTests
 		Assert.NotNull(GameObject.Find("Player"));
 		Assert.True(terrain == null);
 		Assert.Null(GameObject.Find("zone"));
+		// A fresh load of the stage (a death, a restart) keeps the terrain until the gate again.
+		Engine.RegisterScene("1-1", () =>
+		{
+			Stage.Build();
+			new GameObject("terrain").AddComponent<kieru_ter>();
+			Zone(new Vector3(0, 1, -8)).AddComponent<enter2_1>();
+		});
+		Engine.LoadScene("1-1");
+		Engine.Frames(2);
+		Assert.NotNull(GameObject.Find("terrain"));
+		GameObject.Find("zone").transform.position = GameObject.Find("Player").transform.position;
+		Engine.Frame();
+		Assert.Null(GameObject.Find("terrain"));
 	}
 }
