@@ -30,14 +30,14 @@ public class AttackArea: MonoBehaviour {
 		Debug.Log ("OK");
 		// Every collider that enters receives E_Damage.
 		other.SendMessage ("E_Damage");
-		// Switches the collider off 0.1 seconds later, but Update turns it back on while
-		// Hitenabled stays 1.
+		// Closes the hit window 0.1 seconds later, so Update keeps the collider off.
 		Invoke ("kieru_hit",0.1f );
 		Playermove.at_forward = 0;
 		
 	}
 	void kieru_hit(){
 		GetComponent <Collider> ().enabled = false;
+		Hitenabled = 0;
 		
 	}
 	

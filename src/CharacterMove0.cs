@@ -38,11 +38,15 @@ public class CharacterMove0 : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		// Velocity builds up each frame. For example, after 1 s of falling it is 9.8 downward.
+		// Velocity builds up each frame while falling. For example, after 1 s of falling it is 9.8
+		// downward. On the ground it starts again from rest.
 		if(GravityEnabled==1){
 			// Gravity
 			velocity+=Vector3.down * GravityPower *Time.deltaTime;
 			characterController.Move(velocity * Time.deltaTime);
+			if(characterController.isGrounded){
+				velocity=Vector3.zero;
+			}
 		}
 		// Zeroing the velocity makes the fall restart from rest when gravity is turned back on.
 		if(GravityEnabled==0){

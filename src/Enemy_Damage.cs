@@ -36,17 +36,17 @@ public class Enemy_Damage : MonoBehaviour {
 		// スライダーの値をenemy_hp相当に変更
 		_slider.value = enemy_hp;
 
-		// Runs every frame until the destroy. exp_no_dame grows by 0.01 and exp_p by 0.1 plus
-		// exp_no_dame each time. From 0, the first frame adds 0.11 and the next adds 0.12.
+		// Runs every frame until the destroy. Once per death, exp_no_dame grows by 0.01 and exp_p
+		// by 0.1 plus exp_no_dame. From 0, the first death adds 0.11 and the next adds 0.12.
 		if (enemy_hp <= 0) {
 			_child.gameObject.layer = 18;
 			if (frag == true) {
 				chain();
 				frag = false;
+				exp.exp_no_dame+=0.01f;
+				exp.exp_p+=0.1f + exp.exp_no_dame;
 			}
 			Destroy (gameObject, 1.5f);
-			exp.exp_no_dame+=0.01f;
-			exp.exp_p+=0.1f + exp.exp_no_dame;
 			FollowCamera.lookTarget2=FollowCamera.PlayerTransform;
 		}
 		// Once targeted, the markers stay on; only Start hides them.

@@ -51,12 +51,12 @@ public class HealLookPanel : MonoBehaviour
 			// Invoke delays run on scaled time, so this Call2 fires only after KLpose sets
 			// timeScale back to 1.
 			Time.timeScale = 0;
-			RotateState = 1;
+			RotateState++;
 			Obj.GetComponent<Collider>().enabled=false;
 			Invoke("Call2",0.01f);
 		}
-		// Shown only after KRpose. It undoes the 2 degree turn and restores normal time.
-		if (RotateState==1 && GUI.Button(new Rect(620, 270, 80, 40), "KLpose")){
+		// Shown only after KRpose. Each press undoes one 2 degree turn and restores normal time.
+		if (RotateState>=1 && GUI.Button(new Rect(620, 270, 80, 40), "KLpose")){
 			transform.Rotate(0,-2,0);
 			Time.timeScale = 1;
 			RotateState--;

@@ -98,6 +98,11 @@ public class Playermove : MonoBehaviour
 		magic1 = 0;
 		magic2 = 0;
 		magic3 = 0;
+		// The other magics, gravity and orientation, and a special attack's grey screen and slowed
+		// time, would also carry over from a death.
+		sp0_after();
+		monokuro = 0;
+		Time.timeScale = 1f;
 
 		camera_down = 0;
 		camera_damage = 0;
@@ -377,6 +382,7 @@ public class Playermove : MonoBehaviour
 	/// </summary>
 	private void sp0_after()
 	{
+		CancelInvoke("sp0_after");
 		magic1 = 0;
 		magic2 = 0;
 		
@@ -494,7 +500,7 @@ public class Playermove : MonoBehaviour
 			
 			// 0.2 is the cut-off for "out of magic points". spp = 0 stops the drain. Because the
 			// condition stays true until the reset runs, Invoke is queued again each frame for the
-			// 0.5 s before sp0_after fires.
+			// 0.5 s before sp0_after fires; the first to fire cancels the rest.
 			if (sp._sp <= 0.2f) {
 				sp.spp = 0;
 				Invoke("sp0_after", 0.5f);
@@ -1309,7 +1315,7 @@ public class Playermove : MonoBehaviour
 			
 			// The keyboard direction is computed first, but the CrossPlatformInput block right
 			// after it overwrites moveDirection whenever i_sei is 0, so the touch/virtual axes
-			// decide the final direction.
+			// decide the final direction, flipped the same way in h_muki 3.
 			if (i_sei == 0)
 			{
 				
@@ -1342,13 +1348,13 @@ public class Playermove : MonoBehaviour
 			}
 			if (i_sei == 0) {
 				
-				targetDirection = new Vector3(CrossPlatformInputManager.GetAxisRaw ("Horizontal"), 0, CrossPlatformInputManager.GetAxisRaw ("Horizontal"));
+				targetDirection = new Vector3(CrossPlatformInputManager.GetAxisRaw ("Horizontal"), 0, CrossPlatformInputManager.GetAxisRaw ("Vertical"));
 				
 				Vector3 forward = Obj.transform.TransformDirection(Vector3.forward);
 				Vector3 right = Obj.transform.TransformDirection(Vector3.right);
 				
 				
-				moveDirection = CrossPlatformInputManager.GetAxisRaw ("Horizontal") * right + CrossPlatformInputManager.GetAxisRaw ("Vertical") * forward;
+				moveDirection = CrossPlatformInputManager.GetAxisRaw ("Horizontal") * right + CrossPlatformInputManager.GetAxisRaw ("Vertical") * forward * (h_muki == 3 ? -1 : 1);
 				moveDirection.y = 0;
 				
 				

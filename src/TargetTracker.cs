@@ -95,7 +95,7 @@ public class TargetTracker : MonoBehaviour
                     //プレイヤーに戻ってくるように作る。
 
                     GameObject camera_o = GameObject.Find("Main Camera");
-                    float speed = -15.0f;
+                    float speed = 15.0f;
                     float step = Time.deltaTime * speed;
                     transform.position = Vector3.MoveTowards(transform.position, camera_o.transform.position, step);
                 }

@@ -42,12 +42,15 @@ public class ballmove : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		// Velocity grows by 9.8 per second downward, so after 2 s the ball falls at 19.6 units per
-		// second.
+		// Velocity grows by 9.8 per second downward, so after 2 s of falling the ball falls at 19.6
+		// units per second. On the ground it starts again from rest.
 		if(GravityEnabled==1){
 			// Gravity
 			velocity+=Vector3.down * GravityPower *Time.deltaTime;
 			characterController.Move(velocity * Time.deltaTime);
+			if(characterController.isGrounded){
+				velocity=Vector3.zero;
+			}
 		}
 		// Zeroing the velocity makes the fall restart from rest when gravity is turned back on.
 		if(GravityEnabled==0){

@@ -58,13 +58,13 @@ void Update () {
 /// more negative, for example -100 becomes -110. Either way the chain resets.
 /// </summary>
 void Down_End(){
-		// The positive check runs first, so a value it has just made negative is multiplied by 1.1
-		// again in the same call. For example, 500 ends at -110.
+		// The positive check runs first; a value it has just made negative is not multiplied by 1.1
+		// again in the same call.
 		if(exp_p > 0 ){
 			exp_p *= -0.2f ;
 			exp_no_dame = 0;
 		}
-		if(exp_p < 0 ){
+		else if(exp_p < 0 ){
 			exp_p *= 1.1f ;
 			exp_no_dame = 0;
 		}

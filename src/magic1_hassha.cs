@@ -12,8 +12,8 @@ public class magic1_hassha : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Translate works in local space by default. The distance is 0.05 per frame, not per
-        // second.
-        transform.Translate(transform.up * 0.05f);
+        // Translate works in local space by default, so this is the object's own up. The distance
+        // is 0.05 per frame, not per second.
+        transform.Translate(Vector3.up * 0.05f);
     }
 }

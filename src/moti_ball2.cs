@@ -47,7 +47,7 @@ public class moti_ball2 : MonoBehaviour {
 				GetComponent<Transform>().position = target.position;
 				GravityEnabled = 0;
 				// CatchStage becomes 1 only after 0.2 s, so every stay in that window queues
-				// another Call1.
+				// another Call1; the first to fire cancels the rest.
 				Invoke ("Call1",0.2f);
 
 
@@ -68,10 +68,12 @@ public class moti_ball2 : MonoBehaviour {
 		}
 	}
 	void Call1(){
+			CancelInvoke("Call1");
 			CatchStage = 1;
 
 	}
 	void Call2(){
+		CancelInvoke("Call2");
 		CatchStage = 2;
 		sp._sp = 30f;
 		// The flight lasts 1.5 s, after which Call3 returns the ball to stage 0.
@@ -82,6 +84,7 @@ public class moti_ball2 : MonoBehaviour {
 	/// was held, that is, when moti_sp is 1.
 	/// </summary>
 	void Call2_2(){
+		CancelInvoke("Call2_2");
 		Playermove.idoo = 0;
 		CatchStage = 2;
 		if(moti_sp == 1){
@@ -109,6 +112,9 @@ public class moti_ball2 : MonoBehaviour {
 			// Gravity
 			velocity+=Vector3.down * GravityPower *Time.deltaTime;
 			characterController.Move(velocity * Time.deltaTime);
+			if(characterController.isGrounded){
+				velocity=Vector3.zero;
+			}
 		}
 		if(GravityEnabled==0){
 			velocity=Vector3.zero;			

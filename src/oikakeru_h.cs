@@ -23,17 +23,16 @@ public class oikakeru_h : MonoBehaviour {
 		oi -= Time.deltaTime;
 		
 		
-		// Above 10 it turns toward the target and moves at 4 units per second on world forward,
-		// not its own facing.
+		// Above 10 it turns toward the target and moves at 4 units per second along its facing.
 		if (oi > 10){
 			transform.LookAt (b_Target1);
 			
-			transform.Translate (Vector3.forward* 4f* Time.deltaTime, Space.World);
+			transform.Translate (Vector3.forward* 4f* Time.deltaTime, Space.Self);
 		}
-		// Below 10 it stops turning and moves at 15 units per second; exactly 10 matches neither
+		// Below 10 it stops turning and moves on at 15 units per second; exactly 10 matches neither
 		// branch for that frame.
 		if (oi <10){
-			transform.Translate (Vector3.forward* 15f* Time.deltaTime, Space.World);
+			transform.Translate (Vector3.forward* 15f* Time.deltaTime, Space.Self);
 		}
 		if (oi <0){
 			// Below 0 it also sinks at 0.5 units per second while still moving forward.

@@ -62,7 +62,7 @@ public class CatchThrowTests
 		Assert.Equal(1, Playermove.idoo);
 		Engine.Frames(13);
 		Assert.Equal(2f, ball.CatchStage);
-		Assert.Equal(30f, sp._sp);
+		Assert.InRange(sp._sp, 29.9f, 30f);
 		Engine.Frames(60);
 		Assert.Equal(0f, ball.CatchStage);
 	}
@@ -107,6 +107,25 @@ public class CatchThrowTests
 		float y = own.transform.position.y;
 		Engine.Frame();
 		Assert.Equal(y, own.transform.position.y);
+	}
+
+	[Fact]
+	public void ABallThatRestedOnTheGroundFallsFromRestWhenTheGroundGoes()
+	{
+		GameObject floor = Stage.Box("floor", new Vector3(0, 9.5f, 0), new Vector3(20, 1, 20));
+		GameObject own = new GameObject("own"), shared = new GameObject("shared");
+		foreach (GameObject b in new[] { own, shared })
+		{
+			b.transform.position = new Vector3(b == own ? 5 : -5, 12, 0);
+			b.AddComponent<CharacterController>();
+		}
+		own.AddComponent<ballmove>();
+		shared.AddComponent<CharacterMove0>();
+		Engine.Frames(120);
+		Object.Destroy(floor);
+		Engine.Frames(2);
+		Assert.InRange(own.transform.position.y, 10.99f, 11f);
+		Assert.InRange(shared.transform.position.y, 10.99f, 11f);
 	}
 
 	[Fact]

@@ -93,12 +93,12 @@ public class EnemyAITests
 		Transform chaser = new GameObject("toujou1").AddComponent<oikakeru_h>().transform;
 		Engine.Frame();
 		Assert.Equal(1, chaser.forward.x, 3);
-		Assert.Equal(4f / 60, chaser.position.z, 4);
+		FreshStage.Near(new Vector3(4f / 60, 0, 0), chaser.position);
 		player.transform.position = new Vector3(-10, 0, 0);
 		oikakeru_h.oi = 5;
 		Engine.Frames(60);
 		Assert.Equal(1, chaser.forward.x, 3);
-		Assert.Equal(15 + 4f / 60, chaser.position.z, 2);
+		FreshStage.Near(new Vector3(15 + 4f / 60, 0, 0), chaser.position, 0.01f);
 		oikakeru_h.oi = -1;
 		Engine.Frames(60);
 		Assert.Equal(-0.5, chaser.position.y, 2);

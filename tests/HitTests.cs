@@ -124,10 +124,23 @@ public class HitTests
 		foe.SendMessage("E_Damage");
 		Engine.Frames(2);
 		Assert.Equal(1, exp.exp_chain);
-		Assert.Equal(0.23f, exp.exp_p, 5);
 		Assert.Equal(18, foe._child.layer);
 		Engine.Frames(90);
 		Assert.True(foe == null);
+		Assert.Equal(0.11f, exp.exp_p, 5);
+	}
+
+	[Fact]
+	public void AHitClosesTheHitWindowSoOneSwingHitsOnce()
+	{
+		enemy.transform.position = new Vector3(0, 1, 30);
+		GameObject.Find("ability1").transform.position = new Vector3(0.9f, 1, 1.5f);
+		player.transform.SendMessage("Attack_Start");
+		Engine.Frames(2);
+		Assert.NotNull(GameObject.Find("hitEffect(Clone)"));
+		Engine.Frames(20);
+		Assert.False(player.transform.FindChild("AttackArea").GetComponent<Collider>().enabled);
+		Assert.Null(GameObject.Find("hitEffect(Clone)"));
 	}
 
 	[Fact]

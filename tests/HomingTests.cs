@@ -52,6 +52,16 @@ public class HomingTests
 	}
 
 	[Fact]
+	public void WithNoTargetTheTrackerComesBackToTheCamera()
+	{
+		GameObject tracker = new GameObject("tracker");
+		tracker.transform.position = new Vector3(0, 1, 10);
+		tracker.AddComponent<TargetTracker>();
+		Engine.Frames(41);
+		Assert.Equal(new Vector3(0, 0, 0), tracker.transform.position);
+	}
+
+	[Fact]
 	public void MarksOnlyDuringHomingAndNeverOneTargetTwice()
 	{
 		Playermove.magic1 = 0;

@@ -100,6 +100,19 @@ public class HurtTests
 	}
 
 	[Fact]
+	public void ADeathInASpecialAttackUnderAGravityMagicRestartsInNormalGravityAndTime()
+	{
+		Playermove.magic6 = 1;
+		Engine.Frame();
+		player.transform.SendMessage("Hissatu_Start");
+		PlayerHPBar.player_hp = 0;
+		Engine.Frames(1000);
+		Assert.NotSame(player, GameObject.Find("Player"));
+		Assert.Equal((0, 2, 0, 0, 0), (Playermove.magic6, Playermove.gravity, Playermove.h_muki, FollowCamera.c_hhanten, Playermove.monokuro));
+		Assert.Equal(1, Time.timeScale);
+	}
+
+	[Fact]
 	public void AtZeroHPThePlayerGoesDownAndTheStageRestartsAtHalfHPKeepingTheHealStock()
 	{
 		Playermove.heal_1 = 1;

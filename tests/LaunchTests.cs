@@ -48,16 +48,18 @@ public class LaunchTests
 	}
 
 	[Fact]
-	public void BounceZoneThrowsThePlayerUpForHalfASecond()
+	public void BounceZoneThrowsThePlayerUpTillHalfASecondAfterItLeaves()
 	{
-		Zone<bounds>(new Vector3(0, 1, 0));
+		Stage.Box("bounds", new Vector3(0, 10, 0), new Vector3(2, 20, 2), true).AddComponent<bounds>();
 		Engine.Frames(2);
 		Assert.Equal(4, Playermove.gravity);
 		Assert.True(Playermove.i_ds > 1);
-		Engine.Frames(20);
-		Assert.InRange(player.transform.position.y, 10.5f, 11.5f);
+		Engine.Frames(40);
+		Assert.InRange(player.transform.position.y, 20.5f, 21.5f);
 		Assert.Equal(4, Playermove.gravity);
-		Engine.Frames(12);
+		Engine.Frames(28);
+		Assert.Equal(4, Playermove.gravity);
+		Engine.Frames(4);
 		Assert.Equal(2, Playermove.gravity);
 	}
 

@@ -66,13 +66,14 @@ public class MagicEffectTests
 		fire.AddComponent<magic2_fire>();
 		var up1 = new GameObject("up1").AddComponent<hassha1>();
 		var up2 = new GameObject("up2").AddComponent<magic1_hassha>();
+		up1.transform.rotation = up2.transform.rotation = Quaternion.Euler(90, 0, 0);
 		GameObject bomb = new GameObject("bomb");
 		bomb.AddComponent<CharacterController>();
 		bomb.AddComponent<bakudan>();
 		Engine.Frames(30);
 		FreshStage.Near(new Vector3(5, 0, 0), fire.transform.position);
-		FreshStage.Near(new Vector3(0, 1.5f, 0), up1.transform.position);
-		FreshStage.Near(new Vector3(0, 1.5f, 0), up2.transform.position);
+		FreshStage.Near(1.5f * up1.transform.up, up1.transform.position);
+		FreshStage.Near(1.5f * up2.transform.up, up2.transform.position);
 		FreshStage.Near(new Vector3(0, 1, 2.5f), bomb.transform.position);
 		Engine.Frames(90);
 		FreshStage.Near(new Vector3(0, -8, 5), bomb.transform.position, 0.3f);

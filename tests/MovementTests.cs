@@ -28,6 +28,15 @@ public class MovementTests
 	}
 
 	[Fact]
+	public void UpsideDownTheForwardAxisWalksThePlayerTowardTheCamera()
+	{
+		Playermove.h_muki = 3;
+		Input.SetAxis("Vertical", 1);
+		Engine.Frames(60);
+		FreshStage.Near(new Vector3(-5, 0, 0), player.transform.position);
+	}
+
+	[Fact]
 	public void JumpingAndButton1JumpFromTheGround()
 	{
 		Engine.Frames(10);

@@ -161,6 +161,9 @@ namespace UnityEngine
 			else Engine.invokes.Add(new Engine.Timer { target = this, name = methodName, time = Engine.now + time });
 		}
 
+		// Drops every call of that name that this script has waiting.
+		public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(t => t.target == this && t.name == methodName);
+
 		public static void print(object message) => Debug.Log(message);
 	}
 
