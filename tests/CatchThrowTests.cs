@@ -83,17 +83,23 @@ public class CatchThrowTests
 		Assert.Equal(0f, Camera.main.transform.position.x, 3);
 	}
 
-	[Fact]
-	public void BallsFallTillHeldAndTheSharedHoldPosesThePlayer()
+	// A ball with its own gravity (ballmove) and one with the shared one (CharacterMove0), at height y.
+	static (GameObject own, GameObject shared, ballmove move) Balls(float y)
 	{
 		GameObject own = new GameObject("own"), shared = new GameObject("shared");
 		foreach (GameObject b in new[] { own, shared })
 		{
-			b.transform.position = new Vector3(b == own ? 5 : -5, 20, 0);
+			b.transform.position = new Vector3(b == own ? 5 : -5, y, 0);
 			b.AddComponent<CharacterController>();
 		}
-		var move = own.AddComponent<ballmove>();
 		shared.AddComponent<CharacterMove0>();
+		return (own, shared, own.AddComponent<ballmove>());
+	}
+
+	[Fact]
+	public void BallsFallTillHeldAndTheSharedHoldPosesThePlayer()
+	{
+		var (own, shared, move) = Balls(20);
 		Engine.Frames(60);
 		Assert.InRange(own.transform.position.y, 14.9f, 15.1f);
 		Assert.InRange(shared.transform.position.y, 14.9f, 15.1f);
@@ -113,14 +119,7 @@ public class CatchThrowTests
 	public void ABallThatRestedOnTheGroundFallsFromRestWhenTheGroundGoes()
 	{
 		GameObject floor = Stage.Box("floor", new Vector3(0, 9.5f, 0), new Vector3(20, 1, 20));
-		GameObject own = new GameObject("own"), shared = new GameObject("shared");
-		foreach (GameObject b in new[] { own, shared })
-		{
-			b.transform.position = new Vector3(b == own ? 5 : -5, 12, 0);
-			b.AddComponent<CharacterController>();
-		}
-		own.AddComponent<ballmove>();
-		shared.AddComponent<CharacterMove0>();
+		var (own, shared, _) = Balls(12);
 		Engine.Frames(120);
 		Object.Destroy(floor);
 		Engine.Frames(2);
