@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using UnityStandardAssets.CrossPlatformInput;
 using Xunit;
 
-// Job 6: player actions.
+// Player actions.
 public class ActionTests
 {
 	readonly GameObject player;

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Job 4: the rewarded ad between scenes.
+// The rewarded ad between scenes.
 public class AdTests
 {
 	public AdTests()

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 15: the camera.
+// The camera.
 public class CameraTests
 {
 	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 14: catch and throw.
+// Catch and throw.
 public class CatchThrowTests
 {
 	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();

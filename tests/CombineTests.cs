@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 29: CombineScript merges its children's meshes into its own and hides them.
+// CombineScript merges its children's meshes into its own and hides them.
 public class CombineTests
 {
 	public CombineTests()

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 23: day and night zones, the sun, lights, fog, stars and sky colours.
+// Day and night zones, the sun, lights, fog, stars and sky colours.
 public class DayNightTests
 {
 	public DayNightTests()

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 26: dropped items jump up; the player's touch gives the kind's effect, a sound, and removes it.
+// Dropped items jump up; the player's touch gives the kind's effect, a sound, and removes it.
 public class DropItemTests
 {
 	readonly Transform player;

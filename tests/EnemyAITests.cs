@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 25: the enemy's search, chase, attack and way home; oikakeru_h; MoveToTarget.
+// The enemy's search, chase, attack and way home; oikakeru_h; MoveToTarget.
 public class EnemyAITests
 {
 	public EnemyAITests()

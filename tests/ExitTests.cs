@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 2: stage exits.
+// Stage exits.
 public class ExitTests
 {
 	readonly GameObject player;

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 3: the screen fade that manager asks for.
+// The screen fade that manager asks for.
 public class FadeTests
 {
 	public FadeTests() => FreshStage.Load();

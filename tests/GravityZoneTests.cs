@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Job 17: gravity zones.
+// Gravity zones.
 public class GravityZoneTests
 {
 	public GravityZoneTests() => FreshStage.Reset();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 27: the heal / look panel's buttons and eria's collider.
+// The heal / look panel's buttons and eria's collider.
 public class HealLookPanelTests
 {
 	readonly GameObject player;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityStandardAssets.CrossPlatformInput;
 using Xunit;
 
-// Job 10: hitting enemies.
+// Hitting enemies.
 public class HitTests
 {
 	readonly GameObject player, enemy;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 13: homing.
+// Homing.
 public class HomingTests
 {
 	readonly GameObject player;

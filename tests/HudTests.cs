@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 8: HP bars and the HUD.
+// HP bars and the HUD.
 public class HudTests
 {
 	readonly Slider bar;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 7: the player hurt and dying.
+// The player hurt and dying.
 public class HurtTests
 {
 	readonly GameObject player;

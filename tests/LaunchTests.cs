@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 19: launch and bounce.
+// Launch and bounce.
 public class LaunchTests
 {
 	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 12: magic effects.
+// Magic effects.
 public class MagicEffectTests
 {
 	public MagicEffectTests() => FreshStage.Reset();

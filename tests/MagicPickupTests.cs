@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 11: magic pick-up and the SP meter.
+// Magic pick-up and the SP meter.
 public class MagicPickupTests
 {
 	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Job 18: magnets.
+// Magnets.
 public class MagnetTests
 {
 	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityStandardAssets.CrossPlatformInput;
 using Xunit;
 
-// Job 5: player movement. The camera is turned to look along +x, where the way is clear.
+// Player movement. The camera is turned to look along +x, where the way is clear.
 public class MovementTests
 {
 	readonly GameObject player;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 24: the music zone and fades, the fade on death, the delayed loop.
+// The music zone and fades, the fade on death, the delayed loop.
 public class MusicTests
 {
 	readonly AudioSource music;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 22: moving, falling, tilting and speed platforms.
+// Moving, falling, tilting and speed platforms.
 public class PlatformTests
 {
 	public PlatformTests()

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 9: the HUD parts that probe for ground 0.5 below them.
+// The HUD parts that probe for ground 0.5 below them.
 public class ProbeHudTests
 {
 	public ProbeHudTests()

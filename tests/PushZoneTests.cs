@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Job 20: push zones.
+// Push zones.
 public class PushZoneTests
 {
 	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();

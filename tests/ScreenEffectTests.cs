@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityStandardAssets.ImageEffects;
 using Xunit;
 
-// Job 16: screen effects.
+// Screen effects.
 public class ScreenEffectTests
 {
 	readonly Playermove player = FreshStage.Load().GetComponent<Playermove>();

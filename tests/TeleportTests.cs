@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 21: teleports (PlayerTeleporter, basho, basho1, ikuu) on stage 1-1.
+// Teleports (PlayerTeleporter, basho, basho1, ikuu) on stage 1-1.
 public class TeleportTests
 {
 	readonly GameObject player;

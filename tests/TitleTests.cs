@@ -3,7 +3,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Job 1: title and loading scenes.
+// Title and loading scenes.
 public class TitleTests
 {
 	public TitleTests()

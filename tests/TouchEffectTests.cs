@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Job 28: tes2 spawns the touch effect where a click hits a DynamicPaintObject.
+// tes2 spawns the touch effect where a click hits a DynamicPaintObject.
 public class TouchEffectTests
 {
 	public TouchEffectTests()
