@@ -130,9 +130,9 @@ public class Playermove : MonoBehaviour
 		if (heal_1 >0)
 		{
 			// The effect is moved 0.5 up and destroyed after 0.8 s, so effects do not pile up.
-			GameObject hitEffect3 = Instantiate(hitEffect, transform.position,Quaternion.identity) as GameObject;  
-			hitEffect3.transform.localPosition = transform.position + new Vector3(0,0.5f,0);
-			Destroy(hitEffect3, 0.8f); 
+			GameObject healEffect = Instantiate(hitEffect, transform.position,Quaternion.identity) as GameObject;  
+			healEffect.transform.localPosition = transform.position + new Vector3(0,0.5f,0);
+			Destroy(healEffect, 0.8f); 
 			
 			// HP is set to 60 rather than raised by an amount, so healing from 10 and from 55 both
 			// end at 60.
@@ -2817,18 +2817,18 @@ public class Playermove : MonoBehaviour
 		if (magic1 == 1) {
 			Debug.Log("magic1");
 			
-			GameObject hitEffect2 = Instantiate(hitEffect4, transform.position, transform.rotation) as GameObject;
-			hitEffect2.transform.localPosition = transform.position + new Vector3(0,2,0);
+			GameObject magicEffect1 = Instantiate(hitEffect4, transform.position, transform.rotation) as GameObject;
+			magicEffect1.transform.localPosition = transform.position + new Vector3(0,2,0);
 			
 		}
 		
 		
 		if (magic2 == 1) {
 			Debug.Log("magic2");			
-			GameObject hitEffect3 = Instantiate(hitEffect2, transform.position,transform.rotation) as GameObject;  
-			hitEffect3.transform.localPosition = transform.position + new Vector3(0,0.5f,0);
+			GameObject magicEffect2 = Instantiate(hitEffect2, transform.position,transform.rotation) as GameObject;  
+			magicEffect2.transform.localPosition = transform.position + new Vector3(0,0.5f,0);
 			
-			Destroy(hitEffect3, 2.8f); 
+			Destroy(magicEffect2, 2.8f); 
 			change_mg0 = 1;
 			
 			sp.spp = 5;
@@ -2896,10 +2896,10 @@ public class Playermove : MonoBehaviour
 						
 					{
 						
-						GameObject hitEffect5 = Instantiate(hitEffect, transform.position,Quaternion.identity) as GameObject;  
-						hitEffect5.transform.localPosition = transform.position + new Vector3(0,0.5f,0);
+						GameObject healEffect = Instantiate(hitEffect, transform.position,Quaternion.identity) as GameObject;  
+						healEffect.transform.localPosition = transform.position + new Vector3(0,0.5f,0);
 						
-						Destroy(hitEffect5, 0.8f); 
+						Destroy(healEffect, 0.8f); 
 						
 						PlayerHPBar.player_hp = 60;
 						
@@ -2929,10 +2929,10 @@ public class Playermove : MonoBehaviour
 						
 					{
 						
-						GameObject hitEffect5 = Instantiate(hitEffect, transform.position,Quaternion.identity) as GameObject;  
-						hitEffect5.transform.localPosition = transform.position + new Vector3(0,0.5f,0);
+						GameObject healEffect = Instantiate(hitEffect, transform.position,Quaternion.identity) as GameObject;  
+						healEffect.transform.localPosition = transform.position + new Vector3(0,0.5f,0);
 						
-						Destroy(hitEffect5, 0.8f); 
+						Destroy(healEffect, 0.8f); 
 						
 						PlayerHPBar.player_hp = 60;
 						
@@ -2990,8 +2990,8 @@ public class Playermove : MonoBehaviour
 		if (magic5 == 1) {
 			Debug.Log("magic5");
 			
-			GameObject hitEffect3 = Instantiate(hitEffect5, transform.position, transform.rotation) as GameObject;
-			hitEffect3.transform.localPosition = transform.position + new Vector3(0,2,0);
+			GameObject magicEffect5 = Instantiate(hitEffect5, transform.position, transform.rotation) as GameObject;
+			magicEffect5.transform.localPosition = transform.position + new Vector3(0,2,0);
 			
 		}
 		
@@ -3185,10 +3185,10 @@ public class Playermove : MonoBehaviour
 			Debug.Log("magic13");
 			
 			
-			GameObject hitEffect3 = Instantiate(hitEffect6, transform.position, transform.rotation) as GameObject;
+			GameObject magicEffect13 = Instantiate(hitEffect6, transform.position, transform.rotation) as GameObject;
 			
-			hitEffect3.transform.localPosition = transform.position + new Vector3(0,3,0);
-			Destroy(hitEffect3, 3.8f);
+			magicEffect13.transform.localPosition = transform.position + new Vector3(0,3,0);
+			Destroy(magicEffect13, 3.8f);
 			
 			
 			
