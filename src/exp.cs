@@ -74,7 +74,7 @@ void OnGUI(){
 		
 		// Scales x and y separately to fit the screen, so labels stretch when the aspect ratio
 		// differs from 854:480.
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.width / baseWidth, (float)Screen.height / baseHeight, 1.0f));
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / baseWidth, Screen.height / baseHeight, 1.0f));
 		
 		if(hyouji_ex == 0){
 		// Both HP labels are drawn at the same rect, one on top of the other; they are told apart

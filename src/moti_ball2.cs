@@ -43,7 +43,7 @@ public class moti_ball2 : MonoBehaviour {
 			if (Playermove.mg_item == 1 && CatchStage == 0f) {
 				SpecialActive = 1f;
 				sp._sp = 30f;
-				(transform as Transform).parent = player.transform;
+				transform.parent = player.transform;
 				GetComponent<Transform>().position = target.position;
 				GravityEnabled = 0;
 				// CatchStage becomes 1 only after 0.2 s, so every stay in that window queues
@@ -60,7 +60,7 @@ public class moti_ball2 : MonoBehaviour {
 			// after 0.2 s.
 			if (Playermove.mg_item == 1 && CatchStage == 1f) {
 				sp.spp = 0f;
-				(transform as Transform).parent = null;
+				transform.parent = null;
 				sp._sp = 30f;
 				Invoke("Call2",0.2f);
 
@@ -134,7 +134,7 @@ public class moti_ball2 : MonoBehaviour {
 				Playermove.idoo = 1;
 				sp.spp = 0f;
 				Playermove.change_mg0 = 0;
-				(transform as Transform).parent = null;
+				transform.parent = null;
 				Invoke("Call2_2",0.2f);
 				Playermove.kaijo_mg0 = 0;
 				
