@@ -188,12 +188,12 @@ public class FollowCamera : MonoBehaviour{
 		// A Player-layer hit straight above or below lookTarget2 holds this at 0.8, so the snap
 		// waits 0.8 s after the last hit.
 		tcame-=Time.deltaTime;
-		RaycastHit rayhit43;
-		if(Physics.Raycast(lookTarget2.position,Vector3.up,out rayhit43,RayLength,1 << LayerMask.NameToLayer("Player")))
+		RaycastHit rayhit;
+		if(Physics.Raycast(lookTarget2.position,Vector3.up,out rayhit,RayLength,1 << LayerMask.NameToLayer("Player")))
 		{
 			tcame=0.8f;
 		}
-		if(Physics.Raycast(lookTarget2.position,Vector3.down,out rayhit43,RayLength,1 << LayerMask.NameToLayer("Player")))
+		if(Physics.Raycast(lookTarget2.position,Vector3.down,out rayhit,RayLength,1 << LayerMask.NameToLayer("Player")))
 		{
 			tcame=0.8f;
 		}

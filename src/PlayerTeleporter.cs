@@ -16,8 +16,8 @@ public class PlayerTeleporter : MonoBehaviour
 		if(other.tag == "Player"){
 			// Looks up the object named "Player" every step and moves it to Destination, rather
 			// than moving other.
-			GameObject hh = GameObject.Find("Player");
-			hh.GetComponent<Transform>().position = Destination.GetComponent<Transform>().position;
+			GameObject player = GameObject.Find("Player");
+			player.GetComponent<Transform>().position = Destination.GetComponent<Transform>().position;
 		}
 	}
 }

@@ -23,8 +23,8 @@ public class ball_E_dame : MonoBehaviour
 	void E_Damage(){
 		if(ball_ability == 1){
 			ball_ability=0;
-			GameObject h = Instantiate(hitEffect, transform.position, transform.rotation) as GameObject;
-			h.transform.localPosition = transform.position + new Vector3(0f,2f,0f);
+			GameObject effect = Instantiate(hitEffect, transform.position, transform.rotation) as GameObject;
+			effect.transform.localPosition = transform.position + new Vector3(0f,2f,0f);
 			Destroy(gameObject, 0.1f);
 			
 		}

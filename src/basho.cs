@@ -23,8 +23,8 @@ public class basho : MonoBehaviour
 			Playermove.gravity = 2; 
 			
 			// Looks the player up by the object name "Player", not by tag.
-			GameObject elc = GameObject.Find("Player"); 
-			elc.GetComponent<Transform>().position = ob.GetComponent<Transform>().position;
+			GameObject player = GameObject.Find("Player"); 
+			player.GetComponent<Transform>().position = ob.GetComponent<Transform>().position;
 			GetComponent<BoxCollider>().enabled = false;
 			Invoke("af2",0.5f);
 		}

@@ -18,8 +18,8 @@ public class basho1 : MonoBehaviour
 	void OnTriggerStay(Collider other){
 		if(other.tag=="Player"){
 			Playermove.i_ds = 1f;
-			GameObject elc = GameObject.Find("Player"); 
-			elc.transform.LookAt(target);
+			GameObject player = GameObject.Find("Player"); 
+			player.transform.LookAt(target);
 			Playermove.i_m = 1f;
 		}
 	}

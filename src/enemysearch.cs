@@ -17,8 +17,8 @@ public class enemysearch : MonoBehaviour {
 
 	void Update () {
 		if (walk == 1) {
-			Vector3 player = GameObject.Find ("Player").transform.position;
-			Vector3 target = new Vector3 (player.x, transform.position.y, player.z);
+			Vector3 playerPosition = GameObject.Find ("Player").transform.position;
+			Vector3 target = new Vector3 (playerPosition.x, transform.position.y, playerPosition.z);
 			transform.LookAt (target);
 			transform.position = Vector3.MoveTowards (transform.position, target, speed * Time.deltaTime);
 		}

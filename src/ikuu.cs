@@ -21,8 +21,8 @@ public class ikuu : MonoBehaviour
 	{
 		
 				
-				GameObject ob2 = GameObject.Find("Player");
-				ob2.GetComponent<Transform>().position = ob.GetComponent<Transform>().position;
+				GameObject player = GameObject.Find("Player");
+				player.GetComponent<Transform>().position = ob.GetComponent<Transform>().position;
 			
 		}
 	}
